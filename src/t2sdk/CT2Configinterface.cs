@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using Native;
+
+namespace alnonex.t2sdk
+{
+	public partial class CT2Configinterface : IDisposable
+	{
+		internal unsafe NativeConfig* Handle;
+
+		public unsafe NativeConfig* getConfig()
+		{
+			return this.Handle;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseNative();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

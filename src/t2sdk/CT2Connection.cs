@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.InteropServices;
+using Native;
+
+namespace alnonex.t2sdk
+{
+	public partial class CT2Connection : IDisposable
+	{
+		internal CT2CallbackInterface Callback;
+
+		internal unsafe NativeConnection* Handle;
+
+		internal bool MultiDomain;
+
+		public void SetMultiDomain([MarshalAs(UnmanagedType.U1)] bool bMultiDomain)
+		{
+			this.MultiDomain = bMultiDomain;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseNative();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Runtime.InteropServices;
+using Native;
+
+namespace alnonex.t2sdk
+{
+	public partial class CT2Packer : IDisposable
+	{
+		internal unsafe NativePacker* Handle;
+
+		internal bool OwnsHandle;
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseNative();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

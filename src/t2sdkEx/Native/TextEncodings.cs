@@ -1,0 +1,18 @@
+using System.Text;
+
+namespace Native
+{
+	internal class TextEncodings
+	{
+		internal static Encoding Gb18030Encoding;
+
+		static TextEncodings()
+		{
+			TextEncodings.Gb18030Encoding = Encoding.GetEncoding("GB18030");
+		}
+
+		public TextEncodings()
+		{
+		}
+	}
+}

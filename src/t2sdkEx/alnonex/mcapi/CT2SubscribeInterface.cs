@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices;
+using Native;
+
+namespace alnonex.mcapi
+{
+	public partial class CT2SubscribeInterface : IDisposable
+	{
+		internal unsafe NativeSubscribe* Handle;
+
+		internal CT2SubCallbackInterface Callback;
+
+		public unsafe CT2SubscribeInterface(NativeSubscribe* lpSub)
+		{
+			this.Handle = lpSub;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseNative();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+using Native;
+
+namespace alnonex.mcapi
+{
+	public partial class CT2SubscribeParamInterface : IDisposable
+	{
+		internal unsafe NativeSubscribeParam* Handle;
+
+		public unsafe CT2SubscribeParamInterface(NativeSubscribeParam* lpParam)
+		{
+			this.Handle = lpParam;
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			if (disposing)
+			{
+				this.ReleaseNative();
+			}
+		}
+
+		public void Dispose()
+		{
+			this.Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
