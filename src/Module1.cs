@@ -51,6 +51,26 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
 
+	internal static bool rf;
+
+	internal static bool rl;
+
+	internal static bool rd;
+
+	internal static bool ri;
+
+	internal static int rg;
+
+	internal static unsafe delegate*<void>* tf;
+
+	internal static unsafe delegate*<void>* tj;
+
+	internal static ulong tg;
+
+	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+	internal static NativeStartupState __scrt_current_native_startup_state;
+
 	// Methods
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
@@ -64,206 +84,171 @@ internal partial class Module1
 	[DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
 	public unsafe static extern void* EncodePointer(void* _Ptr);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "EncodeEx", SetLastError = true)]
 	internal unsafe static extern int EncodeEx(sbyte* p0, sbyte* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Encode", SetLastError = true)]
 	internal unsafe static extern sbyte* Encode(sbyte* p0, sbyte* p1, int p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetPackVersion", SetLastError = true)]
 	internal unsafe static extern int GetPackVersion(void* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetVersionInfo", SetLastError = true)]
 	internal static extern int GetVersionInfo();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_ZdaPv", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DeleteArray(void* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_Znam", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* NewArray(ulong p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_Znwm", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* @new(ulong p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("msvcp140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrCopy", SetLastError = true)]
 	internal unsafe static extern void __ExceptionPtrCopy(void* p0, void* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("msvcp140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrDestroy", SetLastError = true)]
 	internal unsafe static extern void __ExceptionPtrDestroy(void* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_ZdaPvm", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void DeleteArray(void* p0, ulong p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_ZdlPvm", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void delete(void* p0, ulong p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__std_exception_destroy", SetLastError = true)]
 	internal unsafe static extern void __std_exception_destroy(NativeException* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__std_exception_copy", SetLastError = true)]
 	internal unsafe static extern void __std_exception_copy(NativeException* p0, NativeException* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewConfig", SetLastError = true)]
 	internal unsafe static extern NativeConfig* NewConfig();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("ucrtbase", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strncpy_s", SetLastError = true)]
 	internal unsafe static extern int strncpy_s(sbyte* p0, ulong p1, sbyte* p2, ulong p3);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewYJGMParam", SetLastError = true)]
 	internal unsafe static extern NativeParameters* NewYJGMParam();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewConnection", SetLastError = true)]
 	internal unsafe static extern NativeConnection* NewConnection(NativeConfig* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewESBMessage", SetLastError = true)]
 	internal unsafe static extern NativeMessage* NewESBMessage(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "WideCharToMultiByte", SetLastError = true)]
 	internal unsafe static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "MultiByteToWideChar", SetLastError = true)]
 	internal unsafe static extern int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ProcessNativeString", SetLastError = true)]
 	internal unsafe static extern void ProcessNativeString(sbyte* p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("ucrtbase", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_invalid_parameter_noinfo_noreturn", SetLastError = true)]
 	internal static extern void _invalid_parameter_noinfo_noreturn();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_CxxThrowException", SetLastError = true)]
 	internal unsafe static extern void _CxxThrowException(void* p0, ExceptionInfo* p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
 	internal unsafe static extern void* memmove(void* p0, void* p1, ulong p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewFilter", SetLastError = true)]
 	internal unsafe static extern NativeFilter* NewFilter();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetProxyNetWorkSpeed", SetLastError = true)]
 	internal unsafe static extern int GetProxyNetWorkSpeed(NativeUnPacker* p0, NativePacker* p1, uint p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetNetWorkSpeed", SetLastError = true)]
 	internal unsafe static extern int GetNetWorkSpeed(sbyte* p0, int p1, NativePacker* p2);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc", SetLastError = true)]
 	internal unsafe static extern void* malloc(ulong p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewUnPacker", SetLastError = true)]
 	internal unsafe static extern NativeUnPacker* NewUnPacker(void* p0, uint p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewUnPackerV1", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern NativeUnPacker* NewUnPackerV1(void* p0, uint p1);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewPacker", SetLastError = true)]
 	internal unsafe static extern NativePacker* NewPacker(int p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
 	internal unsafe static extern void free(void* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewSubscribeParam", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern NativeSubscribeParam* NewSubscribeParam();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__FrameUnwindFilter", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int __FrameUnwindFilter(FrameUnwindContext* p0);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__current_exception_context", SetLastError = true)]
 	internal unsafe static extern void** __current_exception_context();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_ZSt9terminatev", SetLastError = true)]
 	internal static extern void terminate();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__current_exception", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void** __current_exception();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_getFiberPtrId", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void* _getFiberPtrId();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("ucrtbase", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit", SetLastError = true)]
 	internal static extern void _cexit();
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("KERNEL32.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "Sleep", SetLastError = true)]
 	internal static extern void Sleep(uint p0);
 
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "abort", SetLastError = true)]
 	internal static extern void abort();
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+	[DllImport("vcruntime140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__security_init_cookie", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void __security_init_cookie();
 
@@ -466,16 +451,16 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static NativeCallbackHandle GetCallbackFromHandle(CallbackHandle* handle)
+	internal unsafe static CT2CallbackInterface GetCallbackFromHandle(CallbackHandle* handle)
 	{
 		IntPtr value = new(*(long*)handle);
 		GCHandle gchandle = (GCHandle)value;
-		return (NativeCallbackHandle)gchandle.Target;
+		return (CT2CallbackInterface)gchandle.Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static CallbackHandle* SetCallbackHandle(CallbackHandle* handle, NativeCallbackHandle t)
+	internal unsafe static CallbackHandle* SetCallbackHandle(CallbackHandle* handle, CT2CallbackInterface t)
 	{
 		IntPtr value = new(*(long*)handle);
 		GCHandle gchandle = (GCHandle)value;
@@ -1412,5 +1397,106 @@ internal partial class Module1
 	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
 		return (delegate*<void*>)GetModuleHandleForType().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer().ToPointer();
+	}
+
+	internal unsafe static void ReleaseKnown(IKnown* known)
+	{
+		if (known != null)
+		{
+			((delegate* unmanaged[Cdecl]<IKnown*, uint>)known->VTable[2])(known);
+		}
+	}
+
+	internal unsafe static void* abb(ulong _Bytes)
+	{
+		return @new(_Bytes);
+	}
+
+	[SecurityCritical]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal unsafe static void __ehvec_dtor(void* ptr, ulong size, ulong count, delegate*<void*, void> destructor)
+	{
+		byte* element = (byte*)ptr + size * count;
+		while (count-- > 0uL)
+		{
+			element -= size;
+			destructor(element);
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool acd()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool ace()
+	{
+		return false;
+	}
+
+	internal static void ach()
+	{
+		rd = true;
+	}
+
+	internal unsafe static void acv(ModuleLoadState* state)
+	{
+		FailDefaultDomainInit(state);
+		FailUnloadEventRegistration(state);
+		UnloadEventRegistered = 1;
+	}
+
+	internal unsafe static void acy()
+	{
+		ExitCallbackCleanup(null);
+	}
+
+	internal unsafe static void _app_exit_callback()
+	{
+		RunExitList(ref __onexitbegin_app_domain, __onexitend_app_domain);
+	}
+
+	internal unsafe static void _exit_callback()
+	{
+		RunExitList(ref tf, tj);
+	}
+
+	internal unsafe static void RunExitList(ref delegate*<void>* begin, delegate*<void>* end)
+	{
+		if (begin != null)
+		{
+			delegate*<void>* first = (delegate*<void>*)DecodePointer(begin);
+			delegate*<void>* last = (delegate*<void>*)DecodePointer(end);
+			while (last > first)
+			{
+				last--;
+				(*last)();
+			}
+			Marshal.FreeHGlobal((IntPtr)first);
+			begin = null;
+		}
+	}
+
+	internal unsafe static void adl(object value)
+	{
+		ManagedHandleSlot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+	}
+
+	internal static object adm()
+	{
+		ValueType handle = GetThreadHandleValue();
+		return handle == null ? null : ((GCHandle)handle).Target;
+	}
+
+	internal unsafe static void adn()
+	{
+		ValueType handle = GetThreadHandleValue();
+		if (handle != null)
+		{
+			((GCHandle)handle).Free();
+			ManagedHandleSlot = null;
+		}
 	}
 }

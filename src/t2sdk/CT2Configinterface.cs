@@ -13,6 +13,12 @@ namespace alnonex.t2sdk
 			return this.Handle;
 		}
 
+		internal unsafe void ReleaseNative()
+		{
+			Module1.ReleaseKnown((IKnown*)this.Handle);
+			this.Handle = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

@@ -10,6 +10,15 @@ namespace alnonex.t2sdk
 
 		internal bool OwnsHandle;
 
+		internal unsafe void ReleaseNative()
+		{
+			if (this.OwnsHandle)
+			{
+				Module1.ReleaseKnown((IKnown*)this.Handle);
+			}
+			this.Handle = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

@@ -19,6 +19,21 @@ namespace alnonex.t2sdk
 			this.Released = false;
 		}
 
+		internal unsafe void ReleaseNative()
+		{
+			if (!this.Released)
+			{
+				if (this.Buffer != null)
+				{
+					Module1.ReleaseKnown((IKnown*)this.Handle);
+					Module1.free(this.Buffer);
+					this.Buffer = null;
+				}
+				this.Handle = null;
+				this.Released = true;
+			}
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

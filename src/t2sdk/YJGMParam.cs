@@ -13,6 +13,12 @@ namespace alnonex.t2sdk
 			this.Handle = Module1.NewYJGMParam();
 		}
 
+		internal unsafe void ReleaseNative()
+		{
+			Module1.ReleaseKnown((IKnown*)this.Handle);
+			this.Handle = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

@@ -15,6 +15,12 @@ namespace alnonex.fileupdate
 			this.Handle = lpFileUpdate;
 		}
 
+		internal unsafe void ReleaseNative()
+		{
+			Module1.ReleaseKnown((IKnown*)this.Handle);
+			this.Handle = null;
+		}
+
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			if (disposing)

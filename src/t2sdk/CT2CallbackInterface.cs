@@ -1,0 +1,6 @@
+namespace alnonex.t2sdk
+{
+	public abstract class CT2CallbackInterface
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace Native
+{
+	internal struct CAppSubCallbackInterface
+	{
+	}
+}

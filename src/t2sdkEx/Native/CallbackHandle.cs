@@ -1,0 +1,9 @@
+using System.Runtime.InteropServices;
+
+namespace Native
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	internal struct CallbackHandle
+	{
+	}
+}

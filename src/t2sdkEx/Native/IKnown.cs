@@ -1,0 +1,7 @@
+namespace Native
+{
+	internal struct IKnown
+	{
+		internal unsafe void** VTable;
+	}
+}

@@ -1,0 +1,6 @@
+namespace Native
+{
+	public struct NativeSubscribeParam
+	{
+	}
+}

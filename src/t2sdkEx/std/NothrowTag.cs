@@ -1,0 +1,6 @@
+namespace std
+{
+	internal struct NothrowTag
+	{
+	}
+}

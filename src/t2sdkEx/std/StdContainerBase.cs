@@ -1,0 +1,9 @@
+namespace std
+{
+	internal struct StdContainerBase
+	{
+		internal struct StdStringBuffer
+		{
+		}
+	}
+}
