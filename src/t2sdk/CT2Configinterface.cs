@@ -8,6 +8,11 @@ namespace alnonex.t2sdk
 	{
 		internal unsafe NativeConfig* Handle;
 
+		public unsafe CT2Configinterface()
+		{
+			this.Handle = Module1.NewConfig();
+		}
+
 		public unsafe NativeConfig* getConfig()
 		{
 			return this.Handle;

@@ -12,6 +12,11 @@ namespace alnonex.t2sdk
 
 		internal bool MultiDomain;
 
+		public unsafe CT2Connection(CT2Configinterface lpConfig)
+		{
+			this.Handle = Module1.NewConnection(lpConfig.getConfig());
+		}
+
 		public void SetMultiDomain([MarshalAs(UnmanagedType.U1)] bool bMultiDomain)
 		{
 			this.MultiDomain = bMultiDomain;

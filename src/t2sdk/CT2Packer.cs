@@ -10,6 +10,12 @@ namespace alnonex.t2sdk
 
 		internal bool OwnsHandle;
 
+		public unsafe CT2Packer(int iVersion)
+		{
+			this.Handle = Module1.NewPacker(iVersion);
+			this.OwnsHandle = true;
+		}
+
 		internal unsafe void ReleaseNative()
 		{
 			if (this.OwnsHandle)

@@ -19,6 +19,14 @@ namespace alnonex.t2sdk
 			this.Released = false;
 		}
 
+		public unsafe CT2UnPacker(void* lpBuffer, uint iLen)
+		{
+			this.Buffer = Module1.malloc(iLen);
+			Module1.memmove(this.Buffer, lpBuffer, iLen);
+			this.Handle = Module1.NewUnPacker(this.Buffer, iLen);
+			this.Released = false;
+		}
+
 		internal unsafe void ReleaseNative()
 		{
 			if (!this.Released)

@@ -8,6 +8,11 @@ namespace alnonex.mcapi
 	{
 		internal unsafe NativeFilter* Handle;
 
+		public unsafe CT2FilterInterface()
+		{
+			this.Handle = Module1.NewFilter();
+		}
+
 		public unsafe CT2FilterInterface(NativeFilter* lpFilter)
 		{
 			this.Handle = lpFilter;

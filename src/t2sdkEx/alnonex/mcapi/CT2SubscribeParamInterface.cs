@@ -8,6 +8,11 @@ namespace alnonex.mcapi
 	{
 		internal unsafe NativeSubscribeParam* Handle;
 
+		public unsafe CT2SubscribeParamInterface()
+		{
+			this.Handle = Module1.NewSubscribeParam();
+		}
+
 		public unsafe CT2SubscribeParamInterface(NativeSubscribeParam* lpParam)
 		{
 			this.Handle = lpParam;
