@@ -59,6 +59,12 @@ namespace t2sdkEx.Tests
 		}
 
 		[Fact]
+		public void StringsAreEncodedAsGb18030EndingWithANul()
+		{
+			Assert.Equal(new byte[] { 0xD6, 0xD0, (byte)'a', 0 }, Module1.EncodeStringBytesA("\u4E2Da"));
+		}
+
+		[Fact]
 		public unsafe void PackerAndUnPackerAreMadeAndReleased()
 		{
 			byte[] pack = Pack(2, "ip|port\n127.0.0.1|1\n");

@@ -8,6 +8,7 @@ namespace Native
 
 		static TextEncodings()
 		{
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
 			TextEncodings.Gb18030Encoding = Encoding.GetEncoding("GB18030");
 		}
 
