@@ -10,7 +10,7 @@ namespace example
 		{
 			if (args.Length == 0)
 			{
-				Console.WriteLine("usage: dotnet run --project example -- HOST:PORT [HOST:PORT ...]");
+				Console.WriteLine("usage: dotnet run --project example -- IP:PORT [IP:PORT ...]");
 				return 1;
 			}
 			Console.WriteLine("t2sdk version: " + CClbT2sdk.GetT2sdkVersionInfo());
