@@ -51,21 +51,21 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
 
-	internal static bool rf;
+	internal static bool PerProcessInitialized;
 
-	internal static bool rl;
+	internal static bool NativeInitialized;
 
-	internal static bool rd;
+	internal static bool NativeStateReady;
 
-	internal static bool ri;
+	internal static bool NativeInitializedByModule;
 
-	internal static int rg;
+	internal static int ModuleLoadCount;
 
-	internal static unsafe delegate*<void>* tf;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
-	internal static unsafe delegate*<void>* tj;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
-	internal static ulong tg;
+	internal static ulong __exit_list_size_m;
 
 	internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
 
@@ -1016,7 +1016,7 @@ internal partial class Module1
 
 	internal static void RegisterUnloadHandler(EventHandler handler)
 	{
-		ExceptionEvents.A.u(handler);
+		UnloadEvents.Instance.Register(handler);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1034,15 +1034,15 @@ internal partial class Module1
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SecuritySafeCritical]
-	internal static bool IsNativeShutdownPending()
+	internal static bool NeedsInitialization()
 	{
-		return (acd() && !rf) || (ace() && !rl && __scrt_current_native_startup_state == 0);
+		return (HasPerProcessState() && !PerProcessInitialized) || (HasNativeState() && !NativeInitialized && __scrt_current_native_startup_state == 0);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsNativeStateReady()
 	{
-		return rd;
+		return NativeStateReady;
 	}
 
 	internal static void ResetUnloadRegistration()
@@ -1081,15 +1081,15 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal unsafe static void FailDefaultDomainInit(ModuleLoadState* state)
+	internal unsafe static void InitializeDefaultDomain(ModuleLoadState* state)
 	{
 		SetExceptionMessage((ExceptionMessageHandle*)state, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ach();
+		MarkNativeStateReady();
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void FailUnloadEventRegistration(ModuleLoadState* state)
+	internal unsafe static void RegisterUnloadEvents(ModuleLoadState* state)
 	{
 		SetExceptionMessage((ExceptionMessageHandle*)state, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterUnloadHandler(OnUnloadEvent);
@@ -1105,14 +1105,14 @@ internal partial class Module1
 	internal unsafe static int ExitCallbackCleanup(void* cookie)
 	{
 		_exit_callback();
-		rf = false;
-		if (ri)
+		PerProcessInitialized = false;
+		if (NativeInitializedByModule)
 		{
 			_cexit();
 			__scrt_current_native_startup_state = default(NativeStartupState);
-			ri = false;
+			NativeInitializedByModule = false;
 		}
-		rl = false;
+		NativeInitialized = false;
 		return 0;
 	}
 
@@ -1123,11 +1123,11 @@ internal partial class Module1
 	{
 		if (UnloadEventRegistered != 0 && Interlocked.Exchange(ref ExitInProgress, 1) == 0)
 		{
-			bool flag = Interlocked.Decrement(ref rg) == 0;
+			bool lastUnload = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 			InvokeAppExitCallback();
-			if (flag)
+			if (lastUnload)
 			{
-				acy();
+				RunExitCleanup();
 			}
 		}
 	}
@@ -1139,11 +1139,11 @@ internal partial class Module1
 	{
 		try
 		{
-			bool flag = Interlocked.Decrement(ref rg) == 0;
+			bool lastUnload = Interlocked.Decrement(ref ModuleLoadCount) == 0;
 			InvokeAppExitCallback();
-			if (flag)
+			if (lastUnload)
 			{
-				acy();
+				RunExitCleanup();
 			}
 		}
 		catch (Exception ex)
@@ -1174,7 +1174,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void InitializeModule(ModuleLoadState* state)
 	{
-		bool flag = false;
+		bool loadCounted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -1185,14 +1185,14 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref rg);
-				flag = true;
+				Interlocked.Increment(ref ModuleLoadCount);
+				loadCounted = true;
 			}
-			acv(state);
+			InitializeModuleCore(state);
 		}
 		catch (Exception ex)
 		{
-			if (flag)
+			if (loadCounted)
 			{
 				CompleteModuleUnload(state, ex);
 			}
@@ -1200,7 +1200,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (loadCounted)
 			{
 				CompleteModuleUnload(state, null);
 			}
@@ -1363,9 +1363,9 @@ internal partial class Module1
 		if (EnsureNestingInitialized() == result)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			tf = (delegate*<void>*)EncodePointer((void*)intPtr);
-			tj = tf;
-			tg = 32uL;
+			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32uL;
 			result2 = 1;
 		}
 		return result2;
@@ -1425,30 +1425,30 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool acd()
+	internal static bool HasPerProcessState()
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ace()
+	internal static bool HasNativeState()
 	{
 		return false;
 	}
 
-	internal static void ach()
+	internal static void MarkNativeStateReady()
 	{
-		rd = true;
+		NativeStateReady = true;
 	}
 
-	internal unsafe static void acv(ModuleLoadState* state)
+	internal unsafe static void InitializeModuleCore(ModuleLoadState* state)
 	{
-		FailDefaultDomainInit(state);
-		FailUnloadEventRegistration(state);
+		InitializeDefaultDomain(state);
+		RegisterUnloadEvents(state);
 		UnloadEventRegistered = 1;
 	}
 
-	internal unsafe static void acy()
+	internal unsafe static void RunExitCleanup()
 	{
 		ExitCallbackCleanup(null);
 	}
@@ -1460,7 +1460,7 @@ internal partial class Module1
 
 	internal unsafe static void _exit_callback()
 	{
-		RunExitList(ref tf, tj);
+		RunExitList(ref __onexitbegin_m, __onexitend_m);
 	}
 
 	internal unsafe static void RunExitList(ref delegate*<void>* begin, delegate*<void>* end)
