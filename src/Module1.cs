@@ -1247,7 +1247,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static ValueType GetThreadHandleValue()
+	internal unsafe static ValueType GetLockHandle()
 	{
 		if (ManagedHandleSlot != null)
 		{
@@ -1259,27 +1259,27 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal unsafe static void SetThreadHandleValue(object value)
+	internal unsafe static void SetLockObject(object value)
 	{
 		ManagedHandleSlot = null;
-		adl(value);
+		AllocLockHandle(value);
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool HasThreadHandle()
+	internal static bool HasLockObject()
 	{
-		return adm() != null;
+		return GetLockObject() != null;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal static void IncrementNestingCount()
 	{
-		if (!HasThreadHandle())
+		if (!HasLockObject())
 		{
-			SetThreadHandleValue(new object());
+			SetLockObject(new object());
 			AtExitNestingCount = 0;
 		}
 		AtExitNestingCount++;
@@ -1292,7 +1292,7 @@ internal partial class Module1
 		AtExitNestingCount--;
 		if (AtExitNestingCount == 0)
 		{
-			adn();
+			FreeLockHandle();
 		}
 	}
 
@@ -1300,14 +1300,14 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(adm());
+		Monitor.Enter(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(adm());
+		Monitor.Exit(GetLockObject());
 	}
 
 	[DebuggerStepThrough]
@@ -1316,7 +1316,7 @@ internal partial class Module1
 	internal static bool TryEnterLock()
 	{
 		bool result = false;
-		if (HasThreadHandle())
+		if (HasLockObject())
 		{
 			EnterLock();
 			result = true;
@@ -1330,7 +1330,7 @@ internal partial class Module1
 	internal static bool TryExitLock()
 	{
 		bool result = false;
-		if (HasThreadHandle())
+		if (HasLockObject())
 		{
 			ExitLock();
 			result = true;
@@ -1344,7 +1344,7 @@ internal partial class Module1
 	internal static bool EnsureNestingInitialized()
 	{
 		IncrementNestingCount();
-		return HasThreadHandle();
+		return HasLockObject();
 	}
 
 	[SecurityCritical]
@@ -1479,20 +1479,20 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void adl(object value)
+	internal unsafe static void AllocLockHandle(object value)
 	{
 		ManagedHandleSlot = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
-	internal static object adm()
+	internal static object GetLockObject()
 	{
-		ValueType handle = GetThreadHandleValue();
+		ValueType handle = GetLockHandle();
 		return handle == null ? null : ((GCHandle)handle).Target;
 	}
 
-	internal unsafe static void adn()
+	internal unsafe static void FreeLockHandle()
 	{
-		ValueType handle = GetThreadHandleValue();
+		ValueType handle = GetLockHandle();
 		if (handle != null)
 		{
 			((GCHandle)handle).Free();
