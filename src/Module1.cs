@@ -731,7 +731,7 @@ internal partial class Module1
 		void* result;
 		if (_Count >= 4096uL)
 		{
-			result = abb(_Count);
+			result = AllocateLargeBlock(_Count);
 		}
 		else if (_Count != 0uL)
 		{
@@ -779,7 +779,7 @@ internal partial class Module1
 		*(long*)_Obj = *(long*)value;
 	}
 
-	internal unsafe static ulong* SelectLargerPointer(ulong* _Left, ulong* _Right)
+	internal unsafe static ulong* MinUlongPointer(ulong* _Left, ulong* _Right)
 	{
 		return *_Right >= *_Left ? _Left : _Right;
 	}
@@ -788,7 +788,7 @@ internal partial class Module1
 	{
 		if (_Bytes >= 4096uL)
 		{
-			return abb(_Bytes);
+			return AllocateLargeBlock(_Bytes);
 		}
 		if (_Bytes != 0uL)
 		{
@@ -1407,7 +1407,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void* abb(ulong _Bytes)
+	internal unsafe static void* AllocateLargeBlock(ulong _Bytes)
 	{
 		return @new(_Bytes);
 	}
