@@ -482,8 +482,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static CallbackHandle* AllocCallbackHandle(CallbackHandle* handle)
 	{
-		IntPtr value2 = GCHandle.ToIntPtr(GCHandle.Alloc(null));
-		*(long*)handle = value2.ToInt64();
+		*(long*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return handle;
 	}
 
@@ -527,8 +526,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static ConnectionHandle* AllocConnectionHandle(ConnectionHandle* handle)
 	{
-		IntPtr value2 = GCHandle.ToIntPtr(GCHandle.Alloc(null));
-		*(long*)handle = value2.ToInt64();
+		*(long*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return handle;
 	}
 
@@ -556,8 +554,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static FileUpdateHandle* AllocFileUpdateHandle(FileUpdateHandle* handle)
 	{
-		IntPtr value2 = GCHandle.ToIntPtr(GCHandle.Alloc(null));
-		*(long*)handle = value2.ToInt64();
+		*(long*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return handle;
 	}
 
@@ -585,8 +582,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static SubscribeHandle* AllocSubscribeHandle(SubscribeHandle* handle)
 	{
-		IntPtr value2 = GCHandle.ToIntPtr(GCHandle.Alloc(null));
-		*(long*)handle = value2.ToInt64();
+		*(long*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return handle;
 	}
 
@@ -607,7 +603,7 @@ internal partial class Module1
 
 	internal static long GetMaxLongValue()
 	{
-		return 9223372036854775807L;
+		return long.MaxValue;
 	}
 
 	internal unsafe static void* AllocateBytes(ulong _Bytes)
@@ -723,7 +719,7 @@ internal partial class Module1
 
 	internal unsafe static ulong MaxStdSize(StdIteratorBase* iterator)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal unsafe static sbyte* AllocateBuffer(NativeIterator* iterator, ulong _Count)
@@ -1240,8 +1236,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static ExceptionMessageHandle* AllocExceptionMessageHandle(ExceptionMessageHandle* handle)
 	{
-		IntPtr value2 = GCHandle.ToIntPtr(GCHandle.Alloc(null));
-		*(long*)handle = value2.ToInt64();
+		*(long*)handle = GCHandle.ToIntPtr(GCHandle.Alloc(null)).ToInt64();
 		return handle;
 	}
 
@@ -1358,25 +1353,23 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static int _initatexit_m()
 	{
-		bool result = true;
-		int result2 = 0;
-		if (EnsureNestingInitialized() == result)
+		int result = 0;
+		if (EnsureNestingInitialized())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			__onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
 			__onexitend_m = __onexitbegin_m;
 			__exit_list_size_m = 32uL;
-			result2 = 1;
+			result = 1;
 		}
-		return result2;
+		return result;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool result = true;
-		if (EnsureNestingInitialized() == result)
+		if (EnsureNestingInitialized())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)intPtr);
