@@ -94,7 +94,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetPackVersion", SetLastError = true)]
-	internal unsafe static extern int GetPackVersion(void* p0);
+	internal unsafe static extern int GetPackVersion(void* lpBuffer);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetVersionInfo", SetLastError = true)]
@@ -110,15 +110,15 @@ internal partial class Module1
 
 	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_Znwm", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void* @new(ulong p0);
+	internal unsafe static extern void* @new(ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrCopy", SetLastError = true)]
-	internal unsafe static extern void __ExceptionPtrCopy(void* p0, void* p1);
+	internal unsafe static extern void __ExceptionPtrCopy(void* target, void* source);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp140", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__ExceptionPtrDestroy", SetLastError = true)]
-	internal unsafe static extern void __ExceptionPtrDestroy(void* p0);
+	internal unsafe static extern void __ExceptionPtrDestroy(void* pointer);
 
 	[DllImport("libstdc++.so.6", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_ZdaPvm", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -142,7 +142,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("ucrtbase", CallingConvention = CallingConvention.Cdecl, EntryPoint = "strncpy_s", SetLastError = true)]
-	internal unsafe static extern int strncpy_s(sbyte* p0, ulong p1, sbyte* p2, ulong p3);
+	internal unsafe static extern int strncpy_s(sbyte* destination, ulong size, sbyte* source, ulong count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewYJGMParam", SetLastError = true)]
@@ -150,7 +150,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewConnection", SetLastError = true)]
-	internal unsafe static extern NativeConnection* NewConnection(NativeConfig* p0);
+	internal unsafe static extern NativeConnection* NewConnection(NativeConfig* lpConfig);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewESBMessage", SetLastError = true)]
@@ -178,7 +178,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove", SetLastError = true)]
-	internal unsafe static extern void* memmove(void* p0, void* p1, ulong p2);
+	internal unsafe static extern void* memmove(void* destination, void* source, ulong count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewFilter", SetLastError = true)]
@@ -186,7 +186,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetProxyNetWorkSpeed", SetLastError = true)]
-	internal unsafe static extern int GetProxyNetWorkSpeed(NativeUnPacker* p0, NativePacker* p1, uint p2);
+	internal unsafe static extern int GetProxyNetWorkSpeed(NativeUnPacker* lpRequest, NativePacker* lpResult, uint uiTimeout);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetNetWorkSpeed", SetLastError = true)]
@@ -194,11 +194,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "malloc", SetLastError = true)]
-	internal unsafe static extern void* malloc(ulong p0);
+	internal unsafe static extern void* malloc(ulong size);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewUnPacker", SetLastError = true)]
-	internal unsafe static extern NativeUnPacker* NewUnPacker(void* p0, uint p1);
+	internal unsafe static extern NativeUnPacker* NewUnPacker(void* lpBuffer, uint iLen);
 
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewUnPackerV1", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -206,11 +206,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewPacker", SetLastError = true)]
-	internal unsafe static extern NativePacker* NewPacker(int p0);
+	internal unsafe static extern NativePacker* NewPacker(int iVersion);
 
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("libc", CallingConvention = CallingConvention.Cdecl, EntryPoint = "free", SetLastError = true)]
-	internal unsafe static extern void free(void* p0);
+	internal unsafe static extern void free(void* ptr);
 
 	[DllImport("t2sdk", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NewSubscribeParam", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
