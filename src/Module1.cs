@@ -727,7 +727,7 @@ internal partial class Module1
 		void* result;
 		if (_Count >= 4096uL)
 		{
-			result = AllocateLargeBlock(_Count);
+			result = AllocateBytes(_Count);
 		}
 		else if (_Count != 0uL)
 		{
@@ -784,7 +784,7 @@ internal partial class Module1
 	{
 		if (_Bytes >= 4096uL)
 		{
-			return AllocateLargeBlock(_Bytes);
+			return AllocateBytes(_Bytes);
 		}
 		if (_Bytes != 0uL)
 		{
@@ -1398,11 +1398,6 @@ internal partial class Module1
 		{
 			((delegate* unmanaged[Cdecl]<IKnown*, uint>)known->VTable[2])(known);
 		}
-	}
-
-	internal unsafe static void* AllocateLargeBlock(ulong _Bytes)
-	{
-		return @new(_Bytes);
 	}
 
 	[SecurityCritical]
